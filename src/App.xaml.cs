@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace FolderCreator {
+    public partial class App : Application {
+    }
+}

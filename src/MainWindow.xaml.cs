@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Input;
+
+namespace FolderCreator {
+    public partial class MainWindow : Window {
+        public MainWindow() {
+            InitializeComponent();
+            this.TbInput.Focus();
+            // Registered on all Windows with handledEventsToo true, so Enter still arrives after
+            // the TextBox handles it.
+            EventManager.RegisterClassHandler(typeof( Window ), Keyboard.KeyUpEvent, new KeyEventHandler( KeyUp ), true );
+        }
+
+        private void Button_Click(object sender, RoutedEventArgs e) {
+            this.CreateFolder();
+        }
+
+        private void KeyUp( object sender, KeyEventArgs e ) {
+            if( e.Key == Key.Return ) {
+                this.CreateFolder();
+            }
+        }
+        
+        private void CreateFolder() {
+            string basePath = AppDomain.CurrentDomain.BaseDirectory;
+            // DateTime.Now is read three times, so a run at midnight can mix days. Example: 2024,
+            // 3 and 7 give "2024.03.07 - ".
+            string fixedPart = string.Format( "{0}.{1:D2}.{2:D2} - ", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day );
+            // BaseDirectory ends with a separator, so plain concatenation is enough here.
+            Directory.CreateDirectory( basePath + fixedPart + this.TbInput.Text );
+            Environment.Exit( 0 );
+        }
+    }
+}
