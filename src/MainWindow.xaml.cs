@@ -25,9 +25,9 @@ namespace FolderCreator {
         
         private void CreateFolder() {
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
-            // DateTime.Now is read three times, so a run at midnight can mix days. Example: 2024,
-            // 3 and 7 give "2024.03.07 - ".
-            string fixedPart = string.Format( "{0}.{1:D2}.{2:D2} - ", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day );
+            DateTime now = DateTime.Now;
+            // Example: 2024, 3 and 7 give "2024.03.07 - ".
+            string fixedPart = string.Format( "{0}.{1:D2}.{2:D2} - ", now.Year, now.Month, now.Day );
             // BaseDirectory ends with a separator, so plain concatenation is enough here.
             Directory.CreateDirectory( basePath + fixedPart + this.TbInput.Text );
             Environment.Exit( 0 );
